@@ -1,0 +1,1 @@
+<%@ Application Inherits="WebAppAgenda.MvcApplication" %>

@@ -1,0 +1,6 @@
+namespace WebAppAgenda.Models
+{
+    public class Contatos
+    {
+    }
+}
