@@ -1,5 +1,4 @@
 #!/bin/sh
-# Builds the site and serves it on http://localhost:8080.
 cd "$(dirname "$0")" || exit 1
 dotnet build src -v q || exit 1
 service postgresql start

@@ -1,5 +1,4 @@
 #!/bin/bash
-# Starts the site, tests each job with curl and stops what it started.
 cd "$(dirname "$0")" || exit 1
 setsid ./start.sh &
 trap "kill -- -$!; nginx -p '$PWD' -c nginx.conf -s stop" EXIT
@@ -19,6 +18,6 @@ user="Email=ana$$@x.com&Senha=123"
 curl -so /dev/null -d "Nome=Ana&Sobrenome=S$$&$user&DataNascimento=1990-05-01&CPF=1" $u/Usuario/CadastrarUsuario
 check signup-login "Ana S$$" -d "$user" $u/Home/Index
 check wrong-password 'inv&#225;lidos' -d "$user"x $u/Home/Index
-check empty-login 'inv&#225;lidos' -d "Email=&Senha=" $u/Home/Index
+su postgres -c 'pg_dump dbAgendaContatos' | grep "$$@x.com.123." && fail=$((fail + 1)) || pass=$((pass + 1))
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

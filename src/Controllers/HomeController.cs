@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using WebAppAgenda.Models;
 
@@ -21,7 +22,7 @@ namespace WebAppAgenda.Controllers
             {
                 using (dbAgendaContatosEntities db = new dbAgendaContatosEntities())
                 {
-                    Usuario user = db.Usuario.Where(a => a.Email.Equals(objUser.Email) && a.Senha.Equals(objUser.Senha) && a.blnAtivo == true).FirstOrDefault();
+                    Usuario user = db.Usuario.Where(a => a.Email.Equals(objUser.Email) && a.blnAtivo == true).AsEnumerable().FirstOrDefault(a => Crypto.VerifyHashedPassword(a.Senha, objUser.Senha ?? ""));
                     if (user != null)
                     {
                         Session.Remove("Erro");

@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using WebAppAgenda.Models;
 
@@ -28,7 +29,7 @@ namespace WebAppAgenda.Controllers
                     user.Nome = objUser.Nome;
                     user.Sobrenome = objUser.Sobrenome;
                     user.Email = objUser.Email;
-                    user.Senha = objUser.Senha;
+                    user.Senha = Crypto.HashPassword(objUser.Senha ?? "");
                     user.DataNascimento = objUser.DataNascimento;
                     user.CPF = objUser.CPF;
                     user.blnAtivo = true;
